@@ -60,6 +60,9 @@ public class Specification : MonoBehaviour {
 
     private void Start(){
         currentScreenWitdh = Screen.width;
+        if(currentScreenWitdh != 1920){
+            ShowWindow();
+        }
         // Requires an object named "Coast" with a Text component in the scene; otherwise this
         // throws and coast stays null, breaking OnGUI.
         coast = GameObject.Find ("Coast").GetComponent<Text> ();
@@ -105,6 +108,9 @@ public class Specification : MonoBehaviour {
     void OnGUI(){
         // OnGUI can run several times per frame, so the text is refreshed at least once per frame.
         coast.text = curentCoast();
+        if(render){
+            windowErrorScreenWith = GUI.Window(0, windowErrorScreenWith, showErrorScreenWith, "", windowError);
+        }
     }
 
     void Update () {

@@ -57,7 +57,7 @@ public class Buttons : MonoBehaviour
 
 	public string[] currentLanguage = new string[9];
 	public string[] rusLanguage = new string[] {"АЛЬГОТ \nРама \n100 см  ", "АЛЬГОТ \nРама \n70 см  ", "Верхняя полка", "Убрать полку     ", "Корзина \n cетчатая \n 29 см", "Корзина \n cетчатая \n  14 см", "Корзина \n проволочная \n 29 см", "Корзина \n проволочная \n 14 см", "Сброс"};
-	public string[] engLanguage = new string[] {"ALGOT \n Frame \n 100 sm", "ALGOT \n Frame \n 70 sm", "Top shelf    ", "Remome Top shelf ", "Mesh \n basket \n 29 sm     ", "Mesh \n basket \n 29 sm      ", "Wire \n basket \n 29 sm        ", "Wire \n basket \n 14 sm        ", "Reset"};
+	public string[] engLanguage = new string[] {"ALGOT \n Frame \n 100 sm", "ALGOT \n Frame \n 70 sm", "Top shelf    ", "Remome Top shelf ", "Mesh \n basket \n 29 sm     ", "Mesh \n basket \n 14 sm      ", "Wire \n basket \n 29 sm        ", "Wire \n basket \n 14 sm        ", "Reset"};
 	public bool isRus = true;
 	
 	ConsoleLog console  = new ConsoleLog();
@@ -379,6 +379,8 @@ public class Buttons : MonoBehaviour
 
 	void OnGUI () 
 	{
+		if (render)
+			wibdowBuy = GUI.Window(1, wibdowBuy, SpecificWindow, "", textWindowBuy);
 	} 
 
 

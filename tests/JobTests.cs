@@ -89,12 +89,33 @@ public class JobTests
     }
 
     [Fact]
+    public void AnUnsupportedScreenShowsTheApologyAndExitQuits()
+    {
+        string[] seen = Player.Play(1280, "Выход");
+        Assert.Contains("window 0:\nbutton: Выход\nlabel: Screen: 1280\nlabel: Извините,\nlabel: Ваше устройство не поддерживается", seen[0]);
+        Assert.EndsWith("the application quit\n", seen[1]);
+        Assert.DoesNotContain("window", Player.Play()[0]);
+    }
+
+    [Fact]
+    public void TheOrderWindowClosesByEitherButton()
+    {
+        string[] seen = Player.Play("Buttons.ShowWindow", "Закрыть", "Buttons.ShowWindow", "Распечатать");
+        foreach (int after in new[] { 1, 3 })
+            Assert.Contains("window 1:\nbutton: Распечатать\nbutton: Закрыть", seen[after]);
+        foreach (int after in new[] { 2, 4 })
+            Assert.DoesNotContain("window", seen[after]);
+    }
+
+    [Fact]
     public void LanguageSetsTheLabels()
     {
         string[] seen = Player.Play("Buttons.multiLanguage", "Buttons.currentLanguage", "Buttons.isRus=false",
             "Buttons.multiLanguage", "Buttons.currentLanguage");
         Assert.Contains("currentLanguage = АЛЬГОТ \\nРама \\n100 см   | АЛЬГОТ \\nРама \\n70 см   | Верхняя полка", seen[2]);
-        Assert.Contains("currentLanguage = ALGOT \\n Frame \\n 100 sm | ALGOT \\n Frame \\n 70 sm | Top shelf", seen[5]);
+        Assert.Contains("currentLanguage = ALGOT \\n Frame \\n 100 sm | ALGOT \\n Frame \\n 70 sm | Top shelf     | Remome Top shelf  | "
+            + "Mesh \\n basket \\n 29 sm      | Mesh \\n basket \\n 14 sm       | Wire \\n basket \\n 29 sm         | "
+            + "Wire \\n basket \\n 14 sm         | Reset", seen[5]);
     }
 
     [Fact]

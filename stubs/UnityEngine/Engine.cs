@@ -39,6 +39,8 @@ namespace UnityEngine
 
     public static class GUI
     {
+        public delegate void WindowFunction(int id);
+
         /// <summary>
         /// What the current pass drew, a line each; the host clears it before each pass.
         /// </summary>
@@ -63,6 +65,16 @@ namespace UnityEngine
         {
             drawn.Add("button: " + text);
             return text == clicked;
+        }
+
+        /// <summary>
+        /// Draws the window and calls its function in this pass.
+        /// </summary>
+        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style)
+        {
+            drawn.Add("window " + id + ":");
+            func(id);
+            return clientRect;
         }
     }
 }
