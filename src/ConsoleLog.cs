@@ -20,7 +20,7 @@ public class ConsoleLog : MonoBehaviour
 	void OnGUI () 
 	{
         styleConsole.fontSize = 35;
-        GUI.Label ( new Rect( Screen.width / 2, 20, 500, 50), logMessage );
+        GUI.Label ( new Rect( Screen.width / 2 - 250, 20, 500, 50), logMessage, styleConsole );
 	}
 
 	// Use this for initialization

@@ -27,10 +27,10 @@ public class Specification : MonoBehaviour {
     public GUIStyle windowError;
     private float widthWindowError = 600f;
     /// <summary>
-    /// Centred using the screen width read when the component is created; later resizes do not move
+    /// Centred using the screen width read at Start; later resizes do not move
     /// it.
     /// </summary>
-    Rect windowErrorScreenWith = new Rect((Screen.width - 600)/2, 200, 600, 400);
+    Rect windowErrorScreenWith;
 
     //Показать окно ошибки размера экрана
     public void ShowWindow(){
@@ -60,6 +60,7 @@ public class Specification : MonoBehaviour {
 
     private void Start(){
         currentScreenWitdh = Screen.width;
+        windowErrorScreenWith = new Rect((currentScreenWitdh - 600)/2, 200, 600, 400);
         if(currentScreenWitdh != 1920){
             ShowWindow();
         }

@@ -92,7 +92,7 @@ public class JobTests
     public void AnUnsupportedScreenShowsTheApologyAndExitQuits()
     {
         string[] seen = Player.Play(1280, "Выход");
-        Assert.Contains("window 0:\nbutton: Выход\nlabel: Screen: 1280\nlabel: Извините,\nlabel: Ваше устройство не поддерживается", seen[0]);
+        Assert.Contains("window 0 at 340, 200:\nbutton: Выход\nlabel: Screen: 1280\nlabel: Извините,\nlabel: Ваше устройство не поддерживается", seen[0]);
         Assert.EndsWith("the application quit\n", seen[1]);
         Assert.DoesNotContain("window", Player.Play()[0]);
     }
@@ -102,7 +102,7 @@ public class JobTests
     {
         string[] seen = Player.Play("Buttons.ShowWindow", "Закрыть", "Buttons.ShowWindow", "Распечатать");
         foreach (int after in new[] { 1, 3 })
-            Assert.Contains("window 1:\nbutton: Распечатать\nbutton: Закрыть", seen[after]);
+            Assert.Contains("window 1 at 400, 250:\nbutton: Распечатать\nbutton: Закрыть", seen[after]);
         foreach (int after in new[] { 2, 4 })
             Assert.DoesNotContain("window", seen[after]);
     }

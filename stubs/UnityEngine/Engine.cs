@@ -5,10 +5,17 @@ namespace UnityEngine
 {
     public static class Screen
     {
+        static int screenWidth;
+
         /// <summary>
-        /// Set by the host before the scene is built.
+        /// Set by the host before the scene is built; as in the engine, not read while a component
+        /// is created.
         /// </summary>
-        public static int width;
+        public static int width
+        {
+            get => GameObject.creating ? throw new System.InvalidOperationException("Screen.width read while a component is created") : screenWidth;
+            set => screenWidth = value;
+        }
     }
 
     public static class Time
@@ -72,7 +79,7 @@ namespace UnityEngine
         /// </summary>
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style)
         {
-            drawn.Add("window " + id + ":");
+            drawn.Add("window " + id + " at " + clientRect.x + ", " + clientRect.y + ":");
             func(id);
             return clientRect;
         }

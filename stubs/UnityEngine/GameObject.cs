@@ -11,6 +11,11 @@ namespace UnityEngine
         /// </summary>
         public static List<GameObject> scene = new List<GameObject>();
 
+        /// <summary>
+        /// True while AddComponent creates a component, when the engine refuses to read the screen.
+        /// </summary>
+        internal static bool creating;
+
         public string name;
         public Transform transform;
         List<Component> components = new List<Component>();
@@ -26,7 +31,10 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T { gameObject = this };
+            creating = true;
+            T component = new T();
+            creating = false;
+            component.gameObject = this;
             components.Add(component);
             return component;
         }
