@@ -277,7 +277,6 @@ public class Buttons : MonoBehaviour
 
 		showOk = false;
 
-		string  msg = " " + rama70sm.totalCoast();
 		console.log ( "");
 	}
 
