@@ -27,8 +27,7 @@ public class Specification : MonoBehaviour {
     public GUIStyle windowError;
     private float widthWindowError = 600f;
     /// <summary>
-    /// Centred using the screen width read at Start; later resizes do not move
-    /// it.
+    /// Centred using the screen width read at Start; later resizes do not move it.
     /// </summary>
     Rect windowErrorScreenWith;
 
@@ -60,7 +59,7 @@ public class Specification : MonoBehaviour {
 
     private void Start(){
         currentScreenWitdh = Screen.width;
-        windowErrorScreenWith = new Rect((currentScreenWitdh - 600)/2, 200, 600, 400);
+        windowErrorScreenWith = new Rect((currentScreenWitdh - 600)/2, 200, widthWindowError, 400);
         if(currentScreenWitdh != 1920){
             ShowWindow();
         }
